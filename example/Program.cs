@@ -18,6 +18,7 @@ public static class Program
 		SwiftSDK.doCharge(5,"gold");
 		SwiftSDK.doCharge("vip");
 		SwiftSDK.newDoCharge("vip",2,7);
+		SwiftSDK.doRestore();
 		SwiftSDK.gotoGameLevels("car1",100,3,1700000000);
 		SwiftSDK.getGoods("gold",50,1,1700000000);
 		SwiftSDK.consumeGoods("gold",20,1,1700000000);

@@ -134,11 +134,15 @@ public class SwiftSDK : MonoBehaviour {
 
         }
 	}
-    /// <summary>
-    /// This method is empty, so a restore request does nothing on any platform.
-    /// </summary>
     public static void doRestore()
     {
+        Debug.LogError("doRestore()");
+        if (Application.platform == RuntimePlatform.Android)
+        {
+        	if(mPayClass == null) mPayClass = new AndroidJavaClass(payPath);
+			if(mPayClass != null) mPayClass.CallStatic("doRestore");
+
+        }
     }
 /// <summary>
 /// Sends the product id along with the page position and level of the purchase.

@@ -67,6 +67,13 @@ public class SwiftSDKTests
 	}
 
 	[Fact]
+	public void RestoreReachesPaySide()
+	{
+		SwiftSDK.doRestore();
+		Assert.Equal(new[] { Pay + "doRestore()" }, AndroidJavaObject.RecordedCalls);
+	}
+
+	[Fact]
 	public void GameEventsGoToAdSide()
 	{
 		SwiftSDK.gotoGameLevels("car1",100,3,1700000000);
@@ -98,6 +105,7 @@ public class SwiftSDKTests
 		SwiftSDK.doCharge(5,"gold");
 		SwiftSDK.doCharge("vip");
 		SwiftSDK.newDoCharge("vip",2,7);
+		SwiftSDK.doRestore();
 		SwiftSDK.gotoGameLevels("car1",100,3,1700000000);
 		SwiftSDK.getGoods("gold",50,1,1700000000);
 		SwiftSDK.consumeGoods("gold",20,1,1700000000);
